@@ -10,7 +10,7 @@ namespace AgilityPack
         static void Main(string[] args)
         {
             var doc = new HtmlDocument();
-            doc.Load("c:\\testdata\\testdat.htm");
+            doc.Load(args.Length > 0 ? args[0] : "c:\\testdata\\testdat.htm");
 
             var errors = doc.ParseErrors;
 
